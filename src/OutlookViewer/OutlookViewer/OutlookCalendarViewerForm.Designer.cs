@@ -31,7 +31,7 @@ namespace OutlookViewer {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OutlookCalendarViewerForm));
-            this.wbOultookCalendar = new System.Windows.Forms.WebBrowser();
+            this.wbOutlookCalendar = new System.Windows.Forms.WebBrowser();
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tmiExit = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,17 +39,17 @@ namespace OutlookViewer {
             this.contextMenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
-            // wbOultookCalendar
+            // wbOutlookCalendar
             // 
-            this.wbOultookCalendar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.wbOutlookCalendar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right));
-            this.wbOultookCalendar.Location = new System.Drawing.Point(0, 10);
-            this.wbOultookCalendar.MinimumSize = new System.Drawing.Size(20, 20);
-            this.wbOultookCalendar.Name = "wbOultookCalendar";
-            this.wbOultookCalendar.ScrollBarsEnabled = false;
-            this.wbOultookCalendar.Size = new System.Drawing.Size(392, 432);
-            this.wbOultookCalendar.TabIndex = 0;
+            this.wbOutlookCalendar.Location = new System.Drawing.Point(0, 10);
+            this.wbOutlookCalendar.MinimumSize = new System.Drawing.Size(20, 20);
+            this.wbOutlookCalendar.Name = "wbOutlookCalendar";
+            this.wbOutlookCalendar.ScrollBarsEnabled = false;
+            this.wbOutlookCalendar.Size = new System.Drawing.Size(392, 432);
+            this.wbOutlookCalendar.TabIndex = 0;
             // 
             // notifyIcon
             // 
@@ -88,7 +88,7 @@ namespace OutlookViewer {
             this.ClientSize = new System.Drawing.Size(392, 442);
             this.ContextMenuStrip = this.contextMenuStrip;
             this.ControlBox = false;
-            this.Controls.Add(this.wbOultookCalendar);
+            this.Controls.Add(this.wbOutlookCalendar);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "OutlookCalendarViewerForm";
@@ -104,7 +104,7 @@ namespace OutlookViewer {
 
         #endregion
 
-        private WebBrowser wbOultookCalendar;
+        private WebBrowser wbOutlookCalendar;
         private NotifyIcon notifyIcon;
         private ContextMenuStrip contextMenuStrip;
         private ToolStripMenuItem tmiExit;

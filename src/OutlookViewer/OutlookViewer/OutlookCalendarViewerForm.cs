@@ -19,7 +19,7 @@ namespace OutlookViewer {
         }
 
         private void OutlookCalendarViewerForm_Load(object sender, EventArgs e) {
-            this.wbOultookCalendar.DocumentText = Global.OUTLOOK_HTML;
+            this.wbOutlookCalendar.DocumentText = Global.OUTLOOK_HTML;
 
             if (File.Exists(Global.CONFIG_PATH)) {
                 LoadSettings();

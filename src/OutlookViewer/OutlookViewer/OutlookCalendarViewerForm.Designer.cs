@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using System;
-using System.Collections.Generic;
-using System.Xml.Serialization;
 namespace OutlookViewer {
     partial class OutlookCalendarViewerForm {
         /// <summary>
